@@ -67,6 +67,7 @@ namespace UnityEngine
     public static class Engine
     {
         internal static List<GameObject> objects = new List<GameObject>();
+        public static IReadOnlyList<GameObject> sceneObjects => objects;
         internal static List<Coroutine> coroutines = new List<Coroutine>();
         internal static List<GameObject> toDestroy = new List<GameObject>();
         internal static Action onUpdate;
@@ -85,21 +86,7 @@ namespace UnityEngine
         public static void RunFrame()
         {
             Input.NextFrame();
-            bool started = true;
-            while (started)
-            {
-                started = false;
-                foreach (var b in Behaviours().Where(b => !b.awoken && b.gameObject.activeInHierarchy))
-                {
-                    b.awoken = true;
-                    Invoke(b, "Awake");
-                }
-                foreach (var b in Behaviours().Where(b => b.awoken && !b.started && b.gameObject.activeInHierarchy))
-                {
-                    b.started = started = true;
-                    Invoke(b, "Start");
-                }
-            }
+            StartBehaviours();
             foreach (var b in Behaviours().Where(b => b.started && b.gameObject.activeInHierarchy))
             {
                 Invoke(b, "Update");
@@ -124,6 +111,29 @@ namespace UnityEngine
             SceneManager.EndFrame();
             Time.now += Time.deltaTime;
             frame++;
+        }
+
+        /// <summary>
+        /// Awake, then Start, of each behaviour on an active object that has not had it; objects made
+        /// during a Start get theirs too. A loaded scene gets this at once.
+        /// </summary>
+        internal static void StartBehaviours()
+        {
+            bool started = true;
+            while (started)
+            {
+                started = false;
+                foreach (var b in Behaviours().Where(b => !b.awoken && b.gameObject.activeInHierarchy))
+                {
+                    b.awoken = true;
+                    Invoke(b, "Awake");
+                }
+                foreach (var b in Behaviours().Where(b => b.awoken && !b.started && b.gameObject.activeInHierarchy))
+                {
+                    b.started = started = true;
+                    Invoke(b, "Start");
+                }
+            }
         }
 
         /// <summary>

@@ -90,6 +90,11 @@ namespace UnityEngine
             values[key] = value;
         }
 
+        public static bool HasKey(string key)
+        {
+            return values.ContainsKey(key);
+        }
+
         public static void DeleteAll()
         {
             values.Clear();
@@ -210,6 +215,7 @@ namespace UnityEngine.SceneManagement
             Engine.Clear();
             active = name;
             builders[name]();
+            Engine.StartBehaviours();
         }
     }
 }
