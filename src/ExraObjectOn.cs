@@ -26,7 +26,7 @@ public class ExraObjectOn : MonoBehaviour
         for (int childCount = 0; childCount < extraOneObject.Length; childCount++)
         {
             extraOneObject[childCount].gameObject.SetActive(false);
-            for (int i = 0; childCount < extraOneObject[0].transform.childCount; childCount++)
+            for (int i = 0; i < extraOneObject[0].transform.childCount; i++)
             {
                 transform.GetChild(i).gameObject.SetActive(false);
             }

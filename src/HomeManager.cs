@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.EventSystems;
+using EasyMobile;
 
 
 public class HomeManager : MonoBehaviour
@@ -244,5 +245,6 @@ public class HomeManager : MonoBehaviour
 
     public void adsShow()
     {
+        AdManager.ShowInterstitialAd();
     }
 }
