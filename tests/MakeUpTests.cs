@@ -24,17 +24,22 @@ public class MakeUpTests : GameTest
         Assert.Equal(("EarringNormalImg4", "CharEarringDlftImg"), (Sprite("EarringBtns4"), Sprite("CharEarring")));
 
         Run("MakeUp NextBtnClick");
-        Assert.Equal("DownLoadBtn ShareBtn DownLoadPanelBackBtn", string.Join(" ", new[] { "BottomPanel", "NextBtn", "BackBtn", "DownLoadBtn", "ShareBtn", "DownLoadPanelBackBtn" }.Where(Active)));
+        Assert.Equal("DownLoadBtn ShareBtn DownLoadPanelBackBtn", Buttons());
         Assert.Equal("DressUpCharacter", State("GirlCharacter"));
         Assert.Equal("", Shown("SidePanels", 19));
         Run("MakeUp DownLoadPanelBackbtnClick", "MakeUp MusicBtnClick", "MakeUp SoundBtnClick");
-        Assert.Equal("BottomPanel NextBtn BackBtn", string.Join(" ", new[] { "BottomPanel", "NextBtn", "BackBtn", "DownLoadBtn", "ShareBtn", "DownLoadPanelBackBtn" }.Where(Active)));
+        Assert.Equal("BottomPanel NextBtn BackBtn", Buttons());
         Assert.Equal(("MusicOffImg", "SoundOffImg"), (Sprite("MusicBtnImg"), Sprite("SoundBtnImg")));
 
         Run("MakeUp BackBtnClick");
         Assert.Equal("MainScene", Scene);
         Load("Girl3", "key Escape");
         Assert.Equal("MainScene", Scene);
+    }
+
+    static string Buttons()
+    {
+        return string.Join(" ", new[] { "BottomPanel", "NextBtn", "BackBtn", "DownLoadBtn", "ShareBtn", "DownLoadPanelBackBtn" }.Where(Active));
     }
 
     [Fact]

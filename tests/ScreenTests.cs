@@ -50,9 +50,10 @@ public class ScreenTests : GameTest
         Assert.Equal(("DarkSprite1", "LightSprite2", "DarkSprite3"), (Sprite("Char1Btn"), Sprite("Char2Btn"), Sprite("Char3Btn")));
         Run("CharacterSelection MyCreationCanvasOn");
         Assert.True(Active("MyCreationCanvas") && !Active("GirlSelectionCanvas"));
-        Run("CharacterSelection MyCreationCanvasOff", "CharacterSelection SoundBtnClick");
+        Run("CharacterSelection MyCreationCanvasOff", "CharacterSelection MusicBtnClick", "CharacterSelection SoundBtnClick", "CharacterSelection closeImagePanel");
         Assert.True(!Active("MyCreationCanvas") && Active("GirlSelectionCanvas"));
-        Assert.Equal("SoundOffImg", Sprite("SoundBtnImg"));
+        Assert.Equal(("MusicOffImg", "SoundOffImg"), (Sprite("MusicBtnImg"), Sprite("SoundBtnImg")));
+        Assert.Equal("", Shown("creationInnerPanel/", 4));
 
         Run("CharacterSelection NextBtnClick");
         Assert.Equal("Char2", Scene);
