@@ -35,14 +35,14 @@ namespace UnityEngine
         }
     }
 
+    /// <summary>
+    /// A sprite made from a picture is named after the picture's size.
+    /// </summary>
     public class Sprite : Object
     {
-        public Texture2D texture { get; private set; }
-        public Rect rect { get; private set; }
-
         public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot, float pixelsPerUnit)
         {
-            return new Sprite { name = texture.width + "x" + texture.height, texture = texture, rect = rect };
+            return new Sprite { name = texture.width + "x" + texture.height };
         }
     }
 
