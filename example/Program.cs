@@ -133,9 +133,7 @@ public static class Program
         }
         if (typeof(UnityEngine.Object).IsAssignableFrom(type))
         {
-            var asset = (UnityEngine.Object)Activator.CreateInstance(type);
-            asset.name = word;
-            return asset;
+            return Scenes.Asset(type, word);
         }
         return Convert.ChangeType(word, type, CultureInfo.InvariantCulture);
     }

@@ -191,9 +191,7 @@ public static class Scenes
     {
         if (type == typeof(Sprite) || type == typeof(AudioClip))
         {
-            var asset = (UnityEngine.Object)Activator.CreateInstance(type);
-            asset.name = name;
-            return asset;
+            return Asset(type, name);
         }
         if (!typeof(Component).IsAssignableFrom(type) && type != typeof(GameObject) || typeof(MonoBehaviour).IsAssignableFrom(type))
         {
@@ -221,6 +219,16 @@ public static class Scenes
             source.clip = new AudioClip { name = name };
         }
         return component;
+    }
+
+    /// <summary>
+    /// A placeholder asset (a sprite, a clip) of that name.
+    /// </summary>
+    public static UnityEngine.Object Asset(Type type, string name)
+    {
+        var asset = (UnityEngine.Object)Activator.CreateInstance(type);
+        asset.name = name;
+        return asset;
     }
 
     static void Children(GameObject parent, int count)
