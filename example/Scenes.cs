@@ -57,6 +57,7 @@ public static class Scenes
             home.btnGirls[i].name = "Girl" + (i + 1);
         }
         home.exitPanel.SetActive(false);
+        home.load.fillAmount = 0;
         Add<LevelLoader>();
         Add<SoundManager>();
         Gallery(home.creationCanvas, home.creationInnerPanel);

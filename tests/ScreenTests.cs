@@ -83,7 +83,10 @@ public class ScreenTests : GameTest
         Assert.True(!Active("creationCanvas") && Active("girlSelectionCanvas"));
 
         PlayerPrefs.SetInt("creationON", 1);
-        Run("HomeManager create", "HomeManager fillLoaderCreation", "wait 2");
+        Run("HomeManager create", "HomeManager fillLoaderCreation", "wait 0.5");
+        Assert.InRange(Get<Image>("load").fillAmount, 0.01f, 0.99f);
+        Assert.True(Active("allPanel1"));
+        Run("wait 2");
         Assert.Equal(0, PlayerPrefs.GetInt("creationON"));
         Assert.True(Active("creationCanvas") && !Active("allPanel1"));
         Assert.Equal(1, Get<Image>("load").fillAmount);
