@@ -111,7 +111,7 @@ namespace UnityEngine
 
     public static class Application
     {
-        static string path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "MakeUpGame");
+        static string path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create), "MakeUpGame");
         public static bool quitRequested { get; set; }
 
         public static string persistentDataPath
