@@ -99,7 +99,6 @@ public static class Scenes
         {
             Children(entry, 2);
         }
-        Children(extra.gameObject, 2);
         Add<ExtraObjectScript>();
         var leftPanel = Add<changeLeftPanelImages>();
         var changes = new GameObject("spriteChanges").AddComponent<spriteChanges>();

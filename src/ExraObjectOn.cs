@@ -18,17 +18,17 @@ public class ExraObjectOn : MonoBehaviour
     }
 
     /// <summary>
-    /// Hides the listed objects and calls spriteChanges._instance.unselectImage once per entry, so
-    /// that instance must exist.
+    /// Hides the listed objects and their children, and calls spriteChanges._instance.unselectImage
+    /// once per entry, so that instance must exist.
     /// </summary>
     public void closeExtra()
     {
         for (int childCount = 0; childCount < extraOneObject.Length; childCount++)
         {
             extraOneObject[childCount].gameObject.SetActive(false);
-            for (int i = 0; i < extraOneObject[0].transform.childCount; i++)
+            for (int i = 0; i < extraOneObject[childCount].transform.childCount; i++)
             {
-                transform.GetChild(i).gameObject.SetActive(false);
+                extraOneObject[childCount].transform.GetChild(i).gameObject.SetActive(false);
             }
             spriteChanges._instance.unselectImage();
            

@@ -131,7 +131,7 @@ public class MakeUpTests : GameTest
         Load("Char1", "ExraObjectOn openExtra");
         Assert.Equal("extraOneObject0 extraOneObject1 extraOneObject2", Shown("extraOneObject", 3));
         Run("ExraObjectOn closeExtra");
-        Assert.Equal("", Shown("extraOneObject", 3) + Shown("ExraObjectOn/", 2));
+        Assert.Equal("", Shown("extraOneObject", 3) + Shown("extraOneObject0/", 2) + Shown("extraOneObject2/", 2));
         Assert.Equal("unSelected2", Sprite("btnImages2"));
 
         Run("ExtraObjectScript SetExtraObject 1");
