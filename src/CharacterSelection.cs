@@ -112,9 +112,7 @@ public class CharacterSelection : MonoBehaviour
 
 	private void Update()
 	{
-		// GetKey is true on every frame the key is held, so this may call LoadScene more than
-		// once.
-		if (Input.GetKey(KeyCode.Escape))
+		if (Input.GetKeyDown(KeyCode.Escape))
 		{
 			SceneManager.LoadScene("MainScene");
 		}

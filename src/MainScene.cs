@@ -64,9 +64,7 @@ public class MainScene : MonoBehaviour
 
 	private void Update()
 	{
-		// Fires on every frame the key is held, which restarts the "ExitPopUp" animation each
-		// time.
-		if (Input.GetKey(KeyCode.Escape))
+		if (Input.GetKeyDown(KeyCode.Escape))
 		{
 			ExitPopUp.SetActive(true);
 			ExitPopUp.GetComponent<Animator>().Play("ExitPopUp");

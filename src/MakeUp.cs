@@ -231,8 +231,7 @@ public class MakeUp : MonoBehaviour
     }
     void Update()
     {
-        // GetKey is true on every frame the key is held, not just the frame it is pressed.
-        if (Input.GetKey(KeyCode.Escape))
+        if (Input.GetKeyDown(KeyCode.Escape))
         {
             SceneManager.LoadScene("MainScene");
         }

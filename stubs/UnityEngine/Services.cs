@@ -47,7 +47,8 @@ namespace UnityEngine
             released = false;
         }
 
-        public static bool GetKey(KeyCode key)
+        // A pressed key is held for one frame, so it goes down in that frame.
+        public static bool GetKeyDown(KeyCode key)
         {
             return held.Contains(key);
         }
