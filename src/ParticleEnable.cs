@@ -59,7 +59,7 @@ public class ParticleEnable : MonoBehaviour,IPointerEnterHandler
         particles.transform.position = source.transform.position;
         particles.transform.position = new Vector3(particles.transform.position.x, particles.transform.position.y,0);
 
-        StopCoroutine(SubPart());
+        StopAllCoroutines();
         // Turning the particles off and then on restarts them. SubPart switches child 0 on 0.1 s
         // later, halfway through the 0.2 s move.
         particles.SetActive(false);

@@ -25,9 +25,9 @@ namespace UnityEngine
             return StartCoroutine((IEnumerator)Engine.Invoke(this, methodName));
         }
 
-        public void StopCoroutine(IEnumerator routine)
+        public void StopAllCoroutines()
         {
-            Engine.coroutines.RemoveAll(c => c.routine == routine);
+            Engine.coroutines.RemoveAll(c => c.owner == this);
         }
 
         internal override Component Copy(GameObject owner)
