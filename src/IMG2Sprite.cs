@@ -24,12 +24,13 @@ public class IMG2Sprite : MonoBehaviour
         }
     }
     /// <summary>
-    /// The pivot sits at the bottom-left corner. A missing or undecodable file makes LoadTexture
-    /// return null, and reading width from null then throws.
+    /// The pivot sits at the bottom-left corner. A missing or undecodable file gives no sprite.
     /// </summary>
     public Sprite LoadNewSprite(string FilePath, float PixelsPerUnit = 100.0f)
     {
         Texture2D SpriteTexture = LoadTexture(FilePath);
+        if (SpriteTexture == null)
+            return null;
         Debug.Log("here it is" + FilePath);
         Sprite NewSprite = Sprite.Create(SpriteTexture, new Rect(0, 0, SpriteTexture.width, SpriteTexture.height), new Vector2(0, 0), PixelsPerUnit);
 
