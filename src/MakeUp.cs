@@ -1040,7 +1040,7 @@ public class MakeUp : MonoBehaviour
             }
         }
         // The background is a UI Image, while the character layers use SpriteRenderer.
-        CharBackGround.GetComponent<UnityEngine.UI.Image>().sprite = CharBackGroundImg[BackGroundClickNum];
+        CharBackGround.GetComponent<Image>().sprite = CharBackGroundImg[BackGroundClickNum];
     }
 
 }

@@ -55,7 +55,7 @@ public class ParticleEnable : MonoBehaviour,IPointerEnterHandler
     /// </summary>
     public void movePatrticleSystem(Transform source)
     {
-        DG.Tweening.DOTween.KillAll();
+        DOTween.KillAll();
         particles.transform.position = source.transform.position;
         particles.transform.position = new Vector3(particles.transform.position.x, particles.transform.position.y,0);
 

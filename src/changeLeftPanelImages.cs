@@ -11,7 +11,6 @@ public class changeLeftPanelImages : MonoBehaviour
         // Assigning name renames this object to the clicked button's name. The matching button
         // then gets unSelected at the same index, so unSelected must be as long as btnImages.
         name = EventSystem.current.currentSelectedGameObject.name;
-        System.Array.IndexOf(btnImages,name);
 
         for (int i = 0; i < btnImages.Length; i++)
         {
