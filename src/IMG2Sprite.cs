@@ -32,9 +32,7 @@ public class IMG2Sprite : MonoBehaviour
         if (SpriteTexture == null)
             return null;
         Debug.Log("here it is" + FilePath);
-        Sprite NewSprite = Sprite.Create(SpriteTexture, new Rect(0, 0, SpriteTexture.width, SpriteTexture.height), new Vector2(0, 0), PixelsPerUnit);
-
-        return NewSprite;
+        return Sprite.Create(SpriteTexture, new Rect(0, 0, SpriteTexture.width, SpriteTexture.height), new Vector2(0, 0), PixelsPerUnit);
     }
     public Texture2D LoadTexture(string FilePath)
     {
