@@ -21,9 +21,9 @@ public class ClickAction : MonoBehaviour, IPointerClickHandler
         // Child 2 holds the preview picture and child 4 the file path text, both filled in by
         // DynamicScrollView.
         _sprite = transform.GetChild(2).gameObject.GetComponent<Image>().sprite;
-        for (int childCount = 0; childCount < imagePanel.transform.childCount; childCount++)
+        for (int i = 0; i < imagePanel.transform.childCount; i++)
         {
-            GameObject child = imagePanel.transform.GetChild(childCount).gameObject;
+            GameObject child = imagePanel.transform.GetChild(i).gameObject;
             if (child != null)
             {
                 child.SetActive(false);
@@ -35,9 +35,9 @@ public class ClickAction : MonoBehaviour, IPointerClickHandler
         public void OnPointerClick(PointerEventData eventData)
         {
         Debug.Log("click are happend");
-        for (int childCount = 0; childCount < imagePanel.transform.childCount; childCount++)
+        for (int i = 0; i < imagePanel.transform.childCount; i++)
         {
-            GameObject child = imagePanel.transform.GetChild(childCount).gameObject;
+            GameObject child = imagePanel.transform.GetChild(i).gameObject;
             if (child != null)
             {
                 child.SetActive(true);

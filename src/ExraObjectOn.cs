@@ -10,10 +10,10 @@ public class ExraObjectOn : MonoBehaviour
     public void openExtra()
     {
         Debug.Log("open images");
-        for (int childCount = 0; childCount < extraOneObject.Length; childCount++)
+        for (int i = 0; i < extraOneObject.Length; i++)
         {
 
-            extraOneObject[childCount].gameObject.SetActive(true);
+            extraOneObject[i].gameObject.SetActive(true);
         }
     }
 
@@ -23,12 +23,12 @@ public class ExraObjectOn : MonoBehaviour
     /// </summary>
     public void closeExtra()
     {
-        for (int childCount = 0; childCount < extraOneObject.Length; childCount++)
+        for (int i = 0; i < extraOneObject.Length; i++)
         {
-            extraOneObject[childCount].gameObject.SetActive(false);
-            for (int i = 0; i < extraOneObject[childCount].transform.childCount; i++)
+            extraOneObject[i].gameObject.SetActive(false);
+            for (int j = 0; j < extraOneObject[i].transform.childCount; j++)
             {
-                extraOneObject[childCount].transform.GetChild(i).gameObject.SetActive(false);
+                extraOneObject[i].transform.GetChild(j).gameObject.SetActive(false);
             }
             spriteChanges._instance.unselectImage();
            

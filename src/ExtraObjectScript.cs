@@ -31,9 +31,9 @@ public class ExtraObjectScript : MonoBehaviour
     IEnumerator SetObjNow(int number)
     {
         yield return new WaitForSeconds(0.1f);
-        for (int ecount = 0; ecount < ExtraObject.Length; ecount++)
+        for (int i = 0; i < ExtraObject.Length; i++)
         {
-            ExtraObject[ecount].SetActive(false);
+            ExtraObject[i].SetActive(false);
             ExtraObject[number].SetActive(true);
         }
     }
@@ -43,9 +43,9 @@ public class ExtraObjectScript : MonoBehaviour
     IEnumerator UnSetObjNow()
     {
         yield return new WaitForSeconds(0.1f);
-        for (int ecount = 0; ecount < ExtraObject.Length; ecount++)
+        for (int i = 0; i < ExtraObject.Length; i++)
         {
-            ExtraObject[ecount].SetActive(false);
+            ExtraObject[i].SetActive(false);
         }
     }
 }

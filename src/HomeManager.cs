@@ -233,9 +233,9 @@ public class HomeManager : MonoBehaviour
     /// </summary>
     public void closeImagePanel()
     {
-        for (int childCount = 0; childCount < creationInnerPanel.transform.childCount; childCount++)
+        for (int i = 0; i < creationInnerPanel.transform.childCount; i++)
         {
-            GameObject child = creationInnerPanel.transform.GetChild(childCount).gameObject;
+            GameObject child = creationInnerPanel.transform.GetChild(i).gameObject;
             if (child != null)
             {
                 child.SetActive(false);
