@@ -7,7 +7,7 @@ public class ClickAction : MonoBehaviour, IPointerClickHandler
     GameObject halfImage;
     Sprite _sprite;
     GameObject[] hiddenGameObjects;
-    string paths;
+    string path;
 
     /// <summary>
     /// Tag lookups find only active objects, so the fullImage and halfImage objects must be active
@@ -45,9 +45,9 @@ public class ClickAction : MonoBehaviour, IPointerClickHandler
             // This flag tells HomeManager's Escape handling that the full image is open.
             PlayerPrefs.SetInt("creationON",1);
         }
-        paths = transform.GetChild(4).gameObject.GetComponent<Text>().text;
-        PlayerPrefs.SetString("creation",paths);
-        Debug.Log(paths);
+        path = transform.GetChild(4).gameObject.GetComponent<Text>().text;
+        PlayerPrefs.SetString("creation",path);
+        Debug.Log(path);
         // Child 3 of the full image panel displays the picture.
         imagePanel.transform.GetChild(3).gameObject.GetComponent<Image>().sprite =_sprite;
     }

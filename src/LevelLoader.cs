@@ -30,10 +30,10 @@ public class LevelLoader : MonoBehaviour
     IEnumerator LoadYourAsyncScene()
     {
         // The Application loads the Scene in the background at the same time as the current Scene.
-        string _name = PlayerPrefs.GetString("girl");
+        string sceneName = PlayerPrefs.GetString("girl");
         // The scene named by the girl key from HomeManager.selectGirl is loaded, so a scene with
         // that name must be in the build.
-        AsyncOperation asyncLoad = SceneManager.LoadSceneAsync(_name);
+        AsyncOperation asyncLoad = SceneManager.LoadSceneAsync(sceneName);
 
         //Wait until the last operation fully loads to return anything
         while (!asyncLoad.isDone)

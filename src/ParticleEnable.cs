@@ -8,7 +8,7 @@ public class ParticleEnable : MonoBehaviour,IPointerEnterHandler
     GameObject[] partGame;
     public GameObject particles;
     public float speed;
-    GameObject Dname;
+    GameObject destination;
     void Start()
     {
         
@@ -46,12 +46,12 @@ public class ParticleEnable : MonoBehaviour,IPointerEnterHandler
     }
     public void nameofGame(string name)
     {
-        Dname = GameObject.FindGameObjectWithTag(name);
+        destination = GameObject.FindGameObjectWithTag(name);
        
     }
     /// <summary>
-    /// nameofGame must run first so that Dname is set. KillAll stops every DOTween tween in the
-    /// app, not only this move.
+    /// nameofGame must run first so that destination is set. KillAll stops every DOTween tween in
+    /// the app, not only this move.
     /// </summary>
     public void movePatrticleSystem(Transform source)
     {
@@ -65,7 +65,7 @@ public class ParticleEnable : MonoBehaviour,IPointerEnterHandler
         particles.SetActive(false);
         particles.transform.GetChild(0).gameObject.SetActive(false);
         particles.SetActive(true);
-        var target = Dname.transform.TransformPoint(Vector3.zero);
+        var target = destination.transform.TransformPoint(Vector3.zero);
         particles.transform.DOMove(new Vector3(target.x, target.y, 0), 0.2f);
          StartCoroutine(SubPart());
     }

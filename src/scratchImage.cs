@@ -17,12 +17,12 @@ public class scratchImage : MonoBehaviour
     }
     public void maskremve()
     {
-        Vector3 mousePoS = Input.mousePosition;
+        Vector3 mousePos = Input.mousePosition;
         // The converted point sits 10 units in front of the main camera.
-        mousePoS.z = 10f;
+        mousePos.z = 10f;
         
-        mousePoS = Camera.main.ScreenToWorldPoint(mousePoS);
-        GameObject maskObj = Instantiate(maskPrefeb, mousePoS, Quaternion.identity);
+        mousePos = Camera.main.ScreenToWorldPoint(mousePos);
+        GameObject maskObj = Instantiate(maskPrefeb, mousePos, Quaternion.identity);
        
         // Parenting after spawning keeps the mask at its world position.
         maskObj.transform.parent = gameObject.transform;
